@@ -1,0 +1,19 @@
+using System.Configuration;
+
+namespace AirspeedIndicatorlT.Properties
+{
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
+    internal sealed class Settings : global::System.Configuration.ApplicationSettingsBase
+    {
+        public Settings()
+        {
+        }
+
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+
+        public static Settings Instance()
+        {
+            return defaultInstance;
+        }
+    }
+}
