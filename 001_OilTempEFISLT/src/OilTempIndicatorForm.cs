@@ -909,6 +909,7 @@ public sealed class OilTempIndicatorForm : System.Windows.Forms.Form
 				this.exitToolStripMenuItem});
 			this.contextMenuStrip1.Name = "contextMenuStrip1";
 			this.contextMenuStrip1.Size = new Size(182, 104);
+			this.contextMenuStrip1.Opening += new CancelEventHandler(this.OnOpenContextMenu);
 			// 
 			// configToolStripMenuItem
 			// 

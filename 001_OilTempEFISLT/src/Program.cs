@@ -13,6 +13,6 @@ internal static class Program
     Application.EnableVisualStyles();
     // Must run before any form is created, or the call throws.
     Application.SetCompatibleTextRenderingDefault(false);
-    Application.Run(new GaugeForm());
+    Application.Run(new OilTempIndicatorForm());
   }
 }

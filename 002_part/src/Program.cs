@@ -4,6 +4,6 @@ internal static class Program {
         System.Windows.Forms.Application.EnableVisualStyles();
         // Must run before any window is created, or it throws.
         System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
-        System.Windows.Forms.Application.Run(new n());
+        System.Windows.Forms.Application.Run(new AirspeedIndicatorForm());
     }
 }

@@ -12,7 +12,7 @@ internal sealed class StringResources {
     /// </summary>
     internal static global::System.Resources.ResourceManager GetResourceManager() {
         if (ReferenceEquals(resourceManager, null)) {
-            resourceManager = new global::System.Resources.ResourceManager(CallerGuard.ai(-237034270), typeof(StringResources).Assembly);
+            resourceManager = new global::System.Resources.ResourceManager(StringPool.Get(-237034270), typeof(StringResources).Assembly);
         }
         return resourceManager;
     }

@@ -496,7 +496,7 @@ public sealed class AirspeedIndicatorForm : Form
 
     private void configurationToolStripMenuItem_Click(object sender, EventArgs e)
     {
-        SettingsDialog ASIConfig = new SettingsDialog();
+        InstrumentSettingsForm ASIConfig = new InstrumentSettingsForm();
         ASIConfig.ShowDialog();
         ASIConfig.Dispose();
         // The settings are re-read after the dialog so new units and arcs apply at once. The bezel
@@ -669,6 +669,7 @@ public sealed class AirspeedIndicatorForm : Form
             this.closeToolStripMenuItem});
         this.contextMenu.Name = "mnuInstrument";
         this.contextMenu.Size = new System.Drawing.Size(186, 126);
+        this.contextMenu.Opened += new System.EventHandler(this.contextMenu_Opened);
         //
         // configurationToolStripMenuItem
         //
