@@ -18,21 +18,50 @@ using Xunit;
 internal static class Gauge
 {
     /// <summary>
-    /// A new form on a settings file that holds only the given section, key, value triples, shown
-    /// with every system powered and every reading 0.
+    /// A new, active form on a settings file that holds only the given "section/key=value"
+    /// entries (split by ';'), shown with every system powered and every reading 0.
     /// </summary>
-    internal static T Start<T>(params string[] settings) where T : Form, new()
+    internal static T Start<T>(string settings = "") where T : Form, new()
     {
         T form = new T();
-        File.Delete(IniPath);
-        for (int i = 0; i < settings.Length; i += 3)
+        if (File.Exists(IniPath))
         {
-            IniFiles.WriteInstrumentIni(settings[i], settings[i + 1], settings[i + 2]);
+            File.Delete(IniPath);
+        }
+        foreach (string entry in settings.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+        {
+            string[] parts = entry.Split('/', '=');
+            IniFiles.WriteInstrumentIni(parts[0], parts[1], parts[2]);
         }
         Simulator.Main(new[] { "PilotSystem=1", "CopilotSystem=1", "OilTemp1=0", "OilTemp2=0", "OilTemp3=0", "OilTemp4=0", "IndicatedAirspeedPilot=0", "IndicatedAirspeedCopilot=0", "IsDark=0" });
+        return Show(form);
+    }
+
+    internal static T Show<T>(T form) where T : Form
+    {
         form.Show();
-        Pump(() => false, 200);
+        form.Activate();
+        Pump(() => Form.ActiveForm == form);
         return form;
+    }
+
+    /// <summary>
+    /// Makes another window active until the gauge has lost focus (Mono under Xvfb now and then
+    /// misses the first change).
+    /// </summary>
+    internal static void Defocus(Form gauge)
+    {
+        bool deactivated = false;
+        gauge.Deactivate += (sender, e) => deactivated = true;
+        using (Form other = new Form())
+        {
+            for (int tries = 0; tries < 3 && !deactivated; tries++)
+            {
+                Show(gauge);
+                Show(other);
+                Pump(() => deactivated, 2000);
+            }
+        }
     }
 
     internal static string IniPath => ApplicationSettings.iniPathInstrument.Replace('\\', '/');
@@ -40,7 +69,7 @@ internal static class Gauge
     /// <summary>
     /// Runs the message loop until done holds or ms have passed; tells whether done holds.
     /// </summary>
-    internal static bool Pump(Func<bool> done, int ms = 3000)
+    internal static bool Pump(Func<bool> done, int ms = 5000)
     {
         Stopwatch watch = Stopwatch.StartNew();
         while (!done() && watch.ElapsedMilliseconds < ms)
@@ -51,13 +80,83 @@ internal static class Gauge
         return done();
     }
 
+    /// <summary>
+    /// Clicks an item that shows a dialog modally; act runs on the dialog once it is active (or
+    /// after five seconds) and must close it.
+    /// </summary>
+    internal static void Modal<TDialog>(ToolStripItem item, Action<TDialog> act) where TDialog : Form
+    {
+        Stopwatch watch = Stopwatch.StartNew();
+        EventHandler idle = null;
+        idle = (sender, e) =>
+        {
+            TDialog dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault();
+            if (dialog != null && (Form.ActiveForm == dialog || watch.ElapsedMilliseconds > 5000))
+            {
+                Application.Idle -= idle;
+                act(dialog);
+            }
+        };
+        Application.Idle += idle;
+        try
+        {
+            item.PerformClick();
+        }
+        finally
+        {
+            Application.Idle -= idle;
+        }
+    }
+
+    /// <summary>
+    /// What a dialog's fields show, in order.
+    /// </summary>
+    internal static string Values(Control control)
+    {
+        string own = control is TextBox || control is ComboBox ? control.Text : control is CheckBox box ? box.Checked.ToString() : control is RadioButton radio ? radio.Checked.ToString() : "";
+        return own + "|" + string.Join("", control.Controls.Cast<Control>().Select(Values));
+    }
+
+    /// <summary>
+    /// Enters a new value in each of a dialog's fields: a number in each text box, the last item
+    /// of each list, the other state of each check box, the second choice of each pair.
+    /// </summary>
+    internal static void Enter(Control control)
+    {
+        foreach (Control field in control.Controls)
+        {
+            switch (field)
+            {
+                case TextBox text: text.Text = (field.TabIndex + 100).ToString(); break;
+                case ComboBox list: list.SelectedIndex = list.Items.Count - 1; break;
+                case CheckBox box: box.Checked = !box.Checked; break;
+                case RadioButton radio: radio.Checked = radio.TabIndex == 1; break;
+                default: Enter(field); break;
+            }
+        }
+    }
+
     internal static Widget Widget(Form form) => form.Controls.OfType<Widget>().Single();
 
     internal static TObject Object<TObject>(Form form, string name) => (TObject)Widget(form).Instrument.GetObject(name);
 
     internal static ContextMenuStrip Menu(Form form) => (ContextMenuStrip)form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Single(field => field.FieldType == typeof(ContextMenuStrip)).GetValue(form);
 
+    internal static ToolStripItem Item(Form form, string text) => Menu(form).Items.Cast<ToolStripItem>().Single(item => item.Text == text);
+
+    /// <summary>
+    /// Opens the gauge's context menu as a right click does, and closes it.
+    /// </summary>
+    internal static void OpenMenu(Form form)
+    {
+        Menu(form).Show(Widget(form), System.Drawing.Point.Empty);
+        Pump(() => false, 200);
+        Menu(form).Close();
+    }
+
     internal static TField Field<TField>(object owner, string name) => (TField)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+
+    internal static void Call(object owner, string name) => owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { owner, EventArgs.Empty });
 
     /// <summary>
     /// Raises an event on a control as Windows Forms does, through its protected On method.
@@ -66,4 +165,8 @@ internal static class Gauge
     {
         typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args });
     }
+
+    internal static void Key(Form form, Keys key) => Raise(Widget(form), "OnKeyDown", new KeyEventArgs(key));
+
+    internal static void Wheel(Form form, int delta) => Raise(Widget(form), "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, delta));
 }
