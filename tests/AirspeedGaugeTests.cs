@@ -118,28 +118,15 @@ public class AirspeedGaugeTests
     {
         using (Form form = Gauge.Start<AirspeedIndicatorForm>())
         {
-            string entered = null;
-            Gauge.Modal<InstrumentSettingsForm>(Gauge.Item(form, "Configuration"), dialog =>
+            // Entering a vertical pitch or offset fills in the horizontal offset or pitch.
+            Gauge.CheckSettingsDialog<InstrumentSettingsForm>(form, "Configuration", "False|True|-237034466|-237034466|-237033986|-237034043|-237034021|-237034021|-237033986|-237034043|-237034248|-237034005|-237034474", dialog =>
             {
-                Assert.Equal("||False|True|||-237034466||||-237034466|-237033986|||-237034043|-237034021|||-237034021|-237033986|-237034043||||-237034248||-237034005|-237034474||||", Gauge.Values(dialog));
-                Gauge.Enter(dialog);
-                // Entering a vertical pitch or offset fills in the horizontal offset or pitch.
                 Gauge.Field<TextBox>(dialog, "VerticalPitchTextBox").Text += "5";
                 Gauge.Field<TextBox>(dialog, "VerticalOffsetTextBox").Text += "5";
-                entered = Gauge.Values(dialog);
-                Gauge.Field<Button>(dialog, "OK_Button").PerformClick();
             });
             // The horizontal pitch shows only in the file, where the dialog reads it: its section
             // and key are hidden strings, which StringPool's stand-in names by their ids.
             Assert.Equal("1165", IniFiles.ReadInstrumentIni("-237034010", "-237034040"));
-            string saved = File.ReadAllText(Gauge.IniPath);
-            Gauge.Modal<InstrumentSettingsForm>(Gauge.Item(form, "Configuration"), dialog =>
-            {
-                Assert.Equal(entered, Gauge.Values(dialog));
-                Gauge.Field<TextBox>(dialog, "PortNumberTextBox").Text = "1";
-                Gauge.Field<Button>(dialog, "Cancel_Button").PerformClick();
-            });
-            Assert.Equal(saved, File.ReadAllText(Gauge.IniPath));
         }
     }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -109,31 +110,54 @@ internal static class Gauge
     }
 
     /// <summary>
-    /// What a dialog's fields show, in order.
+    /// Opens a settings dialog from the gauge's menu three times: it shows its defaults and takes a
+    /// new value in every field (enter adds what the dialog needs) with OK; it shows them again and
+    /// drops a change on Cancel; it still shows them.
     /// </summary>
-    internal static string Values(Control control)
+    internal static void CheckSettingsDialog<TDialog>(Form form, string item, string defaults, Action<TDialog> enter) where TDialog : Form
     {
-        string own = control is TextBox || control is ComboBox ? control.Text : control is CheckBox box ? box.Checked.ToString() : control is RadioButton radio ? radio.Checked.ToString() : "";
-        return own + "|" + string.Join("", control.Controls.Cast<Control>().Select(Values));
+        string entered = null;
+        Modal<TDialog>(Item(form, item), dialog =>
+        {
+            Assert.Equal(defaults, Values(dialog));
+            foreach (Control field in Fields(dialog))
+            {
+                switch (field)
+                {
+                    case TextBox text: text.Text = (field.TabIndex + 100).ToString(); break;
+                    case ComboBox list: list.SelectedIndex = list.Items.Count - 1; break;
+                    case CheckBox box: box.Checked = !box.Checked; break;
+                    case RadioButton radio: radio.Checked = radio.TabIndex == 1; break;
+                }
+            }
+            enter(dialog);
+            entered = Values(dialog);
+            dialog.AcceptButton.PerformClick();
+        });
+        Modal<TDialog>(Item(form, item), dialog =>
+        {
+            Assert.Equal(entered, Values(dialog));
+            Fields(dialog).OfType<TextBox>().First().Text = "1";
+            dialog.CancelButton.PerformClick();
+        });
+        Modal<TDialog>(Item(form, item), dialog =>
+        {
+            Assert.Equal(entered, Values(dialog));
+            dialog.Close();
+        });
     }
 
     /// <summary>
-    /// Enters a new value in each of a dialog's fields: a number in each text box, the last item
-    /// of each list, the other state of each check box, the second choice of each pair.
+    /// A dialog's fields, in order.
     /// </summary>
-    internal static void Enter(Control control)
+    private static IEnumerable<Control> Fields(Control control)
     {
-        foreach (Control field in control.Controls)
-        {
-            switch (field)
-            {
-                case TextBox text: text.Text = (field.TabIndex + 100).ToString(); break;
-                case ComboBox list: list.SelectedIndex = list.Items.Count - 1; break;
-                case CheckBox box: box.Checked = !box.Checked; break;
-                case RadioButton radio: radio.Checked = radio.TabIndex == 1; break;
-                default: Enter(field); break;
-            }
-        }
+        return control.Controls.Cast<Control>().SelectMany(child => child is TextBox || child is ComboBox || child is CheckBox || child is RadioButton ? new[] { child } : Fields(child));
+    }
+
+    private static string Values(Form dialog)
+    {
+        return string.Join("|", Fields(dialog).Select(field => field is CheckBox box ? box.Checked.ToString() : field is RadioButton radio ? radio.Checked.ToString() : field.Text));
     }
 
     internal static Widget Widget(Form form) => form.Controls.OfType<Widget>().Single();

@@ -33,7 +33,7 @@ public class LauncherTests
     /// The child: once the gauge's form has loaded, prints its settings file, whether its menu
     /// offers Close and whether it has a context menu, then ends.
     /// </summary>
-    public static void Main()
+    private static void Main()
     {
         Application.Idle += (sender, e) =>
         {

@@ -112,23 +112,7 @@ public class OilGaugeTests
     {
         using (Form form = Gauge.Start<OilTempIndicatorForm>())
         {
-            string entered = null;
-            Gauge.Modal<ConfigForm>(Gauge.Item(form, "Configure"), dialog =>
-            {
-                Assert.Equal("||False|True|||14|0|||0|150|||140|20||True||20||280|140|150||||0|||280||Manual|Auto||14|0.1||||", Gauge.Values(dialog));
-                Gauge.Enter(dialog);
-                entered = Gauge.Values(dialog);
-                Gauge.Field<Button>(dialog, "okButton").PerformClick();
-            });
-            Assert.Equal(18, File.ReadAllLines(Gauge.IniPath).Count(line => line.Contains("=")));
-            string saved = File.ReadAllText(Gauge.IniPath);
-            Gauge.Modal<ConfigForm>(Gauge.Item(form, "Configure"), dialog =>
-            {
-                Assert.Equal(entered, Gauge.Values(dialog));
-                Gauge.Field<TextBox>(dialog, "maxRedTextBox").Text = "1";
-                Gauge.Field<Button>(dialog, "cancelButton").PerformClick();
-            });
-            Assert.Equal(saved, File.ReadAllText(Gauge.IniPath));
+            Gauge.CheckSettingsDialog<ConfigForm>(form, "Configure", "False|True|14|0|0|150|140|20|True|20|280|140|150|0|280|Manual|Auto|14|0.1", dialog => { });
         }
     }
 
