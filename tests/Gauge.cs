@@ -82,17 +82,25 @@ internal static class Gauge
     }
 
     /// <summary>
-    /// Clicks an item that shows a dialog modally; act runs on the dialog once it is active (or
-    /// after five seconds) and must close it.
+    /// Clicks an item that shows a dialog modally; act runs on the dialog once it has been
+    /// activated (seen, or active for 300 ms since it was first seen; at the latest after five
+    /// seconds) and must close it.
     /// </summary>
     internal static void Modal<TDialog>(ToolStripItem item, Action<TDialog> act) where TDialog : Form
     {
         Stopwatch watch = Stopwatch.StartNew();
+        Stopwatch seen = new Stopwatch();
+        bool activated = false;
         EventHandler idle = null;
         idle = (sender, e) =>
         {
             TDialog dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault();
-            if (dialog != null && (Form.ActiveForm == dialog || watch.ElapsedMilliseconds > 5000))
+            if (dialog != null && !seen.IsRunning)
+            {
+                seen.Start();
+                dialog.Activated += (activatedSender, activatedArgs) => activated = true;
+            }
+            if (dialog != null && (activated || (Form.ActiveForm == dialog && seen.ElapsedMilliseconds > 300) || watch.ElapsedMilliseconds > 5000))
             {
                 Application.Idle -= idle;
                 act(dialog);
