@@ -23,9 +23,11 @@ public class LauncherTests
         start.EnvironmentVariables["GAUGE"] = gauge;
         using (Process child = Process.Start(start))
         {
-            string shown = child.StandardOutput.ReadToEnd();
-            child.WaitForExit();
-            Assert.Equal(ApplicationSettings.dataFilePath + settingsFile + " Close=False Menu=False", shown);
+            if (!child.WaitForExit(30000))
+            {
+                child.Kill();
+            }
+            Assert.Equal(ApplicationSettings.dataFilePath + settingsFile + " Close=False Menu=False", child.StandardOutput.ReadToEnd());
         }
     }
 
