@@ -92,7 +92,8 @@ namespace Utility
         /// </summary>
         private static int FindKey(List<string> lines, int start, string key)
         {
-            for (int i = start + 1; start >= 0 && i < SectionEnd(lines, start); i++)
+            int end = start < 0 ? start : SectionEnd(lines, start);
+            for (int i = start + 1; i < end; i++)
             {
                 int equals = lines[i].IndexOf('=');
                 if (equals > 0 && string.Equals(lines[i].Substring(0, equals).Trim(), key, StringComparison.OrdinalIgnoreCase))

@@ -1,8 +1,8 @@
 namespace Utility
 {
     /// <summary>
-    /// The instrument's settings. Those after the first group come from the panel launcher's
-    /// arguments through StartUp.parseCommandLine; the defaults hold for a gauge started alone.
+    /// The instrument's settings. The first group comes from the panel launcher's arguments
+    /// through StartUp.parseCommandLine; its defaults hold for a gauge started alone.
     /// </summary>
     public static class InstrumentSettings
     {
