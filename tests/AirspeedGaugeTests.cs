@@ -96,7 +96,7 @@ public class AirspeedGaugeTests
         using (Form form = Gauge.Start<AirspeedIndicatorForm>())
         {
             Assert.True(Gauge.Object<Group>(form, "bezelObject").Visible);
-            Gauge.Item(form, "Show Bezel").PerformClick();
+            Gauge.Item(form, "Hide Bezel").PerformClick();
             Assert.False(Gauge.Object<Group>(form, "bezelObject").Visible);
             form.Location = new Point(50, 20);
             Gauge.Item(form, "Click Through").PerformClick();

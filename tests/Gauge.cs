@@ -119,8 +119,8 @@ internal static class Gauge
 
     /// <summary>
     /// Opens a settings dialog from the gauge's menu three times: it shows its defaults and takes a
-    /// new value in every field (enter adds what the dialog needs) with OK; it shows them again and
-    /// drops a change on Cancel; it still shows them.
+    /// new value in every field (enter adds what the dialog needs) with OK; it shows them again,
+    /// keeps a change while another window is active and drops it on Cancel; it still shows them.
     /// </summary>
     internal static void CheckSettingsDialog<TDialog>(Form form, string item, string defaults, Action<TDialog> enter) where TDialog : Form
     {
@@ -146,6 +146,12 @@ internal static class Gauge
         {
             Assert.Equal(entered, Values(dialog));
             Fields(dialog).OfType<TextBox>().First().Text = "1";
+            bool back = false;
+            dialog.Activated += (sender, e) => back = true;
+            Defocus(dialog);
+            Show(dialog);
+            Pump(() => back);
+            Assert.Equal("1", Fields(dialog).OfType<TextBox>().First().Text);
             dialog.CancelButton.PerformClick();
         });
         Modal<TDialog>(Item(form, item), dialog =>

@@ -12,9 +12,10 @@ public class OilGaugeTests
     [InlineData("OilTemp2", "Fahrenheit", "Celsius", "OilTemp2=100", 212d)]
     [InlineData("OilTemp4", "Celsius", "Fahrenheit", "OilTemp4=212", 100d)]
     [InlineData("OilTemp3", "Celsius", "Celsius", "OilTemp3=90", 90d)]
+    [InlineData("OilTemp1", null, null, "OilTemp1=90", 90d)]
     public void ShowsTheSelectedChannelInTheGaugeUnit(string metric, string unit, string displayMetric, string feed, double shown)
     {
-        using (Form form = Gauge.Start<OilTempIndicatorForm>("settings/metric=" + metric + ";settings/unit=" + unit + ";settings/displayMetric=" + displayMetric))
+        using (Form form = Gauge.Start<OilTempIndicatorForm>("settings/metric=" + metric + (unit == null ? "" : ";settings/unit=" + unit + ";settings/displayMetric=" + displayMetric)))
         {
             Slider needle = Gauge.Object<Slider>(form, "AD1_ind");
             Simulator.Main(new[] { "OilTemp1=50", feed });

@@ -318,11 +318,12 @@ public sealed class ConfigForm : Form
   }
 
   /// <summary>
-  /// Runs on every activation, not just the first. Switching away and back reloads from the file
-  /// and discards unsaved edits.
+  /// Loads from the file on the first activation only, so switching away and back keeps unsaved
+  /// edits.
   /// </summary>
   private void ConfigForm_Activated(object sender, EventArgs e)
   {
+    Activated -= ConfigForm_Activated;
     LoadSettings();
   }
 

@@ -372,8 +372,8 @@ public sealed class OilTempIndicatorForm : System.Windows.Forms.Form
 
 			else
 			{
-				warningBackdrop.Text = "oF";
-				tempOneType = "oF";
+				warningBackdrop.Text = "oC";
+				tempOneType = "oC";
 			}
 			
 			if (IniFiles.ReadInstrumentIni("settings", "displayMetric") != null)

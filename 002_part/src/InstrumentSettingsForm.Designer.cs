@@ -543,7 +543,10 @@ public sealed class InstrumentSettingsForm : System.Windows.Forms.Form {
     private void Cancel_Button_Click (object sender, System.EventArgs e) {
       Close();
     }
-    private void InstrumentSettingsForm_Activated (object sender, System.EventArgs e) => LoadSettings();
+    private void InstrumentSettingsForm_Activated (object sender, System.EventArgs e) {
+      Activated -= InstrumentSettingsForm_Activated;
+      LoadSettings();
+    }
     private void VerticalPitchTextBox_TextChanged (object sender, System.EventArgs e) {
       HorizontalOffsetTextBox.Text = VerticalPitchTextBox.Text;
     }

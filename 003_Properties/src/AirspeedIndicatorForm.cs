@@ -250,11 +250,11 @@ public sealed class AirspeedIndicatorForm : Form
             bezelGroup.Visible = InstrumentSettings.showBezel;
             if (bezelGroup.Visible)
             {
-                toggleBezelToolStripMenuItem.Text = "Show Bezel";
+                toggleBezelToolStripMenuItem.Text = "Hide Bezel";
             }
             else
             {
-                toggleBezelToolStripMenuItem.Text = "Hide Bezel";
+                toggleBezelToolStripMenuItem.Text = "Show Bezel";
             }
             toggleBezelToolStripMenuItem.Checked = false;
         }
@@ -615,11 +615,11 @@ public sealed class AirspeedIndicatorForm : Form
     {
         if ((toggleBezelToolStripMenuItem.Checked == true) && (toggleBezelToolStripMenuItem.Text == "Show Bezel"))
         {
-            IniFiles.WriteInstrumentIni("BEZELGROUP", "BezelVisible", false.ToString());
+            IniFiles.WriteInstrumentIni("BEZELGROUP", "BezelVisible", true.ToString());
         }
         else if ((toggleBezelToolStripMenuItem.Checked == true) && (toggleBezelToolStripMenuItem.Text == "Hide Bezel"))
         {
-            IniFiles.WriteInstrumentIni("BEZELGROUP", "BezelVisible", true.ToString());
+            IniFiles.WriteInstrumentIni("BEZELGROUP", "BezelVisible", false.ToString());
         }
         else
         {
