@@ -138,7 +138,7 @@ public sealed class AirspeedIndicatorForm : Form
         IniFiles.WriteInstrumentIni("INSTRUMENTLOCATION", "MonitorNBR", screenNumber.ToString());
         IniFiles.WriteInstrumentIni("INSTRUMENTLOCATION", "PlaceX", xoffset.ToString());
         IniFiles.WriteInstrumentIni("INSTRUMENTLOCATION", "PlaceY", yoffset.ToString());
-        IniFiles.WriteInstrumentIni("INSTRUMENTLOCATION", "ClickThru", stayOnTopToolStripMenuItem.Checked.ToString());
+        IniFiles.WriteInstrumentIni("INSTRUMENTLOCATION", "ClickThru", clickThroughToolStripMenuItem.Checked.ToString());
         IniFiles.WriteInstrumentIni("INSTRUMENTSIZE", "ZoomScale", zoomScale.ToString());
     }
         
@@ -182,7 +182,7 @@ public sealed class AirspeedIndicatorForm : Form
                 clickThrough = false;
             }
 
-            stayOnTopToolStripMenuItem.Checked = clickThrough;
+            clickThroughToolStripMenuItem.Checked = clickThrough;
 
             if (IniFiles.ReadInstrumentIni("INSTRUMENTSIZE", "ZoomScale") != null)
             {
@@ -192,7 +192,7 @@ public sealed class AirspeedIndicatorForm : Form
         this.SetZoomScale(zoomScale);
     }
 
-    private void instrumentWidget_Load(object sender, EventArgs e)
+    private void AirspeedIndicatorForm_Load(object sender, EventArgs e)
     {
         needleSlider = instrumentWidget.Instrument.GetObject("needleIAS") as Slider;
         overSpeedSlider = instrumentWidget.Instrument.GetObject("maskOverSpeed") as Slider;
@@ -504,10 +504,10 @@ public sealed class AirspeedIndicatorForm : Form
         this.GetOverSpdSettings();
     }
 
-    private void stayOnTopToolStripMenuItem_Click(object sender, EventArgs e)
+    private void clickThroughToolStripMenuItem_Click(object sender, EventArgs e)
     {
-        IniFiles.WriteInstrumentIni("INSTRUMENTLOCATION", "ClickThru", stayOnTopToolStripMenuItem.Checked.ToString());
-        clickThrough = stayOnTopToolStripMenuItem.Checked;
+        IniFiles.WriteInstrumentIni("INSTRUMENTLOCATION", "ClickThru", clickThroughToolStripMenuItem.Checked.ToString());
+        clickThrough = clickThroughToolStripMenuItem.Checked;
     }
 
     private void instrumentationTimer_Tick(object sender, EventArgs e)
@@ -600,7 +600,7 @@ public sealed class AirspeedIndicatorForm : Form
     {
         // This handler is also attached to the click-through item's CheckedChanged, so Reset Scale
         // is disabled whenever click-through is on.
-        resetScaleToolStripMenuItem.Enabled = !(stayOnTopToolStripMenuItem.Checked);
+        resetScaleToolStripMenuItem.Enabled = !(clickThroughToolStripMenuItem.Checked);
     }
 
     private void resetScaleToolStripMenuItem_Click(object sender, EventArgs e)
@@ -645,7 +645,7 @@ public sealed class AirspeedIndicatorForm : Form
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AirspeedIndicatorForm));
         this.contextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
         this.configurationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.stayOnTopToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+        this.clickThroughToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.toggleBezelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
         this.resetScaleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -661,7 +661,7 @@ public sealed class AirspeedIndicatorForm : Form
         // 
         this.contextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.configurationToolStripMenuItem,
-            this.stayOnTopToolStripMenuItem,
+            this.clickThroughToolStripMenuItem,
             this.toggleBezelToolStripMenuItem,
             this.toolStripSeparator2,
             this.resetScaleToolStripMenuItem,
@@ -680,17 +680,17 @@ public sealed class AirspeedIndicatorForm : Form
         this.configurationToolStripMenuItem.ToolTipText = "Configure instrument.";
         this.configurationToolStripMenuItem.Click += new System.EventHandler(this.configurationToolStripMenuItem_Click);
         // 
-        // stayOnTopToolStripMenuItem
+        // clickThroughToolStripMenuItem
         // 
-        this.stayOnTopToolStripMenuItem.CheckOnClick = true;
-        this.stayOnTopToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("stayOnTopToolStripMenuItem.Image")));
-        this.stayOnTopToolStripMenuItem.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-        this.stayOnTopToolStripMenuItem.Name = "stayOnTopToolStripMenuItem";
-        this.stayOnTopToolStripMenuItem.Size = new System.Drawing.Size(185, 22);
-        this.stayOnTopToolStripMenuItem.Text = "Click Through";
-        this.stayOnTopToolStripMenuItem.ToolTipText = "Keep instrument visible.";
-        this.stayOnTopToolStripMenuItem.CheckedChanged += new System.EventHandler(this.contextMenu_Opened);
-        this.stayOnTopToolStripMenuItem.Click += new System.EventHandler(this.stayOnTopToolStripMenuItem_Click);
+        this.clickThroughToolStripMenuItem.CheckOnClick = true;
+        this.clickThroughToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("clickThroughToolStripMenuItem.Image")));
+        this.clickThroughToolStripMenuItem.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+        this.clickThroughToolStripMenuItem.Name = "clickThroughToolStripMenuItem";
+        this.clickThroughToolStripMenuItem.Size = new System.Drawing.Size(185, 22);
+        this.clickThroughToolStripMenuItem.Text = "Click Through";
+        this.clickThroughToolStripMenuItem.ToolTipText = "Keep instrument visible.";
+        this.clickThroughToolStripMenuItem.CheckedChanged += new System.EventHandler(this.contextMenu_Opened);
+        this.clickThroughToolStripMenuItem.Click += new System.EventHandler(this.clickThroughToolStripMenuItem_Click);
         // 
         // toggleBezelToolStripMenuItem
         // 
@@ -772,7 +772,7 @@ public sealed class AirspeedIndicatorForm : Form
         this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
         this.TopMost = true;
         this.TransparencyKey = System.Drawing.Color.DarkSlateGray;
-        this.Load += new System.EventHandler(this.instrumentWidget_Load);
+        this.Load += new System.EventHandler(this.AirspeedIndicatorForm_Load);
         this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.instrumentWidget_KeyDown);
         this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.instrumentWidget_MouseDown);
         this.Deactivate += new System.EventHandler(this.AirspeedIndicatorForm_Deactivate);
@@ -782,7 +782,7 @@ public sealed class AirspeedIndicatorForm : Form
 
     private ContextMenuStrip contextMenu;
     private ToolStripMenuItem configurationToolStripMenuItem;
-    private ToolStripMenuItem stayOnTopToolStripMenuItem;
+    private ToolStripMenuItem clickThroughToolStripMenuItem;
     private System.Windows.Forms.Timer instrumentationTimer;
     private Widget instrumentWidget;
     private System.Windows.Forms.Timer flightDataTimer;
