@@ -40,12 +40,12 @@ public sealed class OilTempIndicatorForm : System.Windows.Forms.Form
 		
 		string tempMetric = InstrumentSettings.OilTempMetric;
 		/// <summary>
-		/// tempOneType is the unit the gauge scale is drawn in (ini "unit"). tempUnitType is the
+		/// scaleUnit is the unit the gauge scale is drawn in (ini "unit"). dataUnit is the
 		/// unit the engine data arrives in (ini "displayMetric"). A conversion happens only when
 		/// the two differ.
 		/// </summary>
-		string tempOneType = "oC";
-		string tempUnitType = "oC";
+		string scaleUnit = "oC";
+		string dataUnit = "oC";
 		
 		bool alarms = true;
 		
@@ -90,7 +90,7 @@ public sealed class OilTempIndicatorForm : System.Windows.Forms.Form
 		private ToolStripMenuItem configToolStripMenuItem;
 		private ToolStripMenuItem lockposToolStripMenuItem;
 		private ToolStripSeparator toolStripSeparator2;
-		private ToolStripMenuItem windowPositionToolStripMenuItem;
+		private ToolStripMenuItem resetSizeToolStripMenuItem;
 		private ToolStripSeparator toolStripSeparator1;
 		private ToolStripMenuItem exitToolStripMenuItem;
         #endregion
@@ -315,8 +315,6 @@ public sealed class OilTempIndicatorForm : System.Windows.Forms.Form
 			Slider uYLA = null;
 			Slider uRLA = null;
 
-			tempScale = null;
-
 			
 			Label LT = this.imageWidget1.Instrument.GetObject("AD1_label4") as Label;
 			
@@ -360,20 +358,20 @@ public sealed class OilTempIndicatorForm : System.Windows.Forms.Form
 				if (IniFiles.ReadInstrumentIni("settings", "unit") == InstrumentSettings.fahrenheit)
 				{
 					warningBackdrop.Text = "oF";
-					tempOneType = "oF";
+					scaleUnit = "oF";
 				}
 	
 				else if (IniFiles.ReadInstrumentIni("settings", "unit") == InstrumentSettings.celsius)
 				{
 					warningBackdrop.Text = "oC";
-					tempOneType = "oC";
+					scaleUnit = "oC";
 				}
 			}
 
 			else
 			{
 				warningBackdrop.Text = "oC";
-				tempOneType = "oC";
+				scaleUnit = "oC";
 			}
 			
 			if (IniFiles.ReadInstrumentIni("settings", "displayMetric") != null)
@@ -381,18 +379,18 @@ public sealed class OilTempIndicatorForm : System.Windows.Forms.Form
 	
 				if (IniFiles.ReadInstrumentIni("settings", "displayMetric") == InstrumentSettings.fahrenheit)
 				{
-					tempUnitType = "oF";
+					dataUnit = "oF";
 				}
 	
 				else if (IniFiles.ReadInstrumentIni("settings", "displayMetric") == InstrumentSettings.celsius)
 				{
-					tempUnitType = "oC";
+					dataUnit = "oC";
 				}
 			}
 
 			else
 			{
-				tempUnitType = "oC";
+				dataUnit = "oC";
 			}
 			
 			if (IniFiles.ReadInstrumentIni("settings", "label") != null)
@@ -501,7 +499,7 @@ public sealed class OilTempIndicatorForm : System.Windows.Forms.Form
 			
 			
 			LT.Text = lowerTempText;
-			warningBackdrop.Text = tempOneType;
+			warningBackdrop.Text = scaleUnit;
 			
 			tempScale.Minimum = lowerTemp;
 			
@@ -733,62 +731,62 @@ public sealed class OilTempIndicatorForm : System.Windows.Forms.Form
 				
 				double currSliderValue = oilTemp.Value;
 	
-				if (tempMetric == InstrumentSettings.OilTempMetric && tempUnitType == "oF" && tempOneType == "oC")
+				if (tempMetric == InstrumentSettings.OilTempMetric && dataUnit == "oF" && scaleUnit == "oC")
 				{
 					tempDisplay = Conv.DEGFtoDEGC(EngineData.data.OilTemp1);
 				}
 	
-				else if (tempMetric == InstrumentSettings.OilTempMetric && tempUnitType == "oC" && tempOneType == "oF")
+				else if (tempMetric == InstrumentSettings.OilTempMetric && dataUnit == "oC" && scaleUnit == "oF")
 				{
 					tempDisplay = Conv.DEGCtoDEGF(EngineData.data.OilTemp1);
 				}
 				
-				else if (tempMetric == InstrumentSettings.OilTempMetric && tempUnitType == tempOneType)
+				else if (tempMetric == InstrumentSettings.OilTempMetric && dataUnit == scaleUnit)
 				{
 					tempDisplay = EngineData.data.OilTemp1;
 				}
 	
-				else if (tempMetric == InstrumentSettings.OilTempMetric1 && tempUnitType == "oF" && tempOneType == "oC")
+				else if (tempMetric == InstrumentSettings.OilTempMetric1 && dataUnit == "oF" && scaleUnit == "oC")
 				{
 					tempDisplay = Conv.DEGFtoDEGC(EngineData.data.OilTemp2);
 				}
 	
-				else if (tempMetric == InstrumentSettings.OilTempMetric1 && tempUnitType == "oC" && tempOneType == "oF")
+				else if (tempMetric == InstrumentSettings.OilTempMetric1 && dataUnit == "oC" && scaleUnit == "oF")
 				{
 					tempDisplay = Conv.DEGCtoDEGF(EngineData.data.OilTemp2);
 				}
 				
-				else if (tempMetric == InstrumentSettings.OilTempMetric1 && tempUnitType == tempOneType)
+				else if (tempMetric == InstrumentSettings.OilTempMetric1 && dataUnit == scaleUnit)
 				{
 					tempDisplay = EngineData.data.OilTemp2;
 				}
 	
-				else if (tempMetric == InstrumentSettings.OilTempMetric2 && tempUnitType == "oF" && tempOneType == "oC")
+				else if (tempMetric == InstrumentSettings.OilTempMetric2 && dataUnit == "oF" && scaleUnit == "oC")
 				{
 					tempDisplay = Conv.DEGFtoDEGC(EngineData.data.OilTemp3);
 				}
 	
-				else if (tempMetric == InstrumentSettings.OilTempMetric2 && tempUnitType == "oC" && tempOneType == "oF")
+				else if (tempMetric == InstrumentSettings.OilTempMetric2 && dataUnit == "oC" && scaleUnit == "oF")
 				{
 					tempDisplay = Conv.DEGCtoDEGF(EngineData.data.OilTemp3);
 				}
 				
-				else if (tempMetric == InstrumentSettings.OilTempMetric2 && tempUnitType == tempOneType)
+				else if (tempMetric == InstrumentSettings.OilTempMetric2 && dataUnit == scaleUnit)
 				{
 					tempDisplay = EngineData.data.OilTemp3;
 				}
 	
-				else if (tempMetric == InstrumentSettings.OilTempMetric3 && tempUnitType == "oF" && tempOneType == "oC")
+				else if (tempMetric == InstrumentSettings.OilTempMetric3 && dataUnit == "oF" && scaleUnit == "oC")
 				{
 					tempDisplay = Conv.DEGFtoDEGC(EngineData.data.OilTemp4);
 				}
 	
-				else if (tempMetric == InstrumentSettings.OilTempMetric3 && tempUnitType == "oC" && tempOneType == "oF")
+				else if (tempMetric == InstrumentSettings.OilTempMetric3 && dataUnit == "oC" && scaleUnit == "oF")
 				{
 					tempDisplay = Conv.DEGCtoDEGF(EngineData.data.OilTemp4);
 				}
 				
-				else if (tempMetric == InstrumentSettings.OilTempMetric3 && tempUnitType == tempOneType)
+				else if (tempMetric == InstrumentSettings.OilTempMetric3 && dataUnit == scaleUnit)
 				{
 					tempDisplay = EngineData.data.OilTemp4;
 				}
@@ -845,7 +843,7 @@ public sealed class OilTempIndicatorForm : System.Windows.Forms.Form
 		
 		private void OnOpenContextMenu(object sender, EventArgs e)
 		{
-			windowPositionToolStripMenuItem.Enabled = !(lockposToolStripMenuItem.Checked);
+			resetSizeToolStripMenuItem.Enabled = !(lockposToolStripMenuItem.Checked);
 		}
 		
 		/// <summary>
@@ -872,7 +870,7 @@ public sealed class OilTempIndicatorForm : System.Windows.Forms.Form
 			this.configToolStripMenuItem = new ToolStripMenuItem();
 			this.lockposToolStripMenuItem = new ToolStripMenuItem();
 			this.toolStripSeparator2 = new ToolStripSeparator();
-			this.windowPositionToolStripMenuItem = new ToolStripMenuItem();
+			this.resetSizeToolStripMenuItem = new ToolStripMenuItem();
 			this.toolStripSeparator1 = new ToolStripSeparator();
 			this.exitToolStripMenuItem = new ToolStripMenuItem();
 			this.displayTimer = new System.Windows.Forms.Timer(this.components);
@@ -904,7 +902,7 @@ public sealed class OilTempIndicatorForm : System.Windows.Forms.Form
 				this.configToolStripMenuItem,
 				this.lockposToolStripMenuItem,
 				this.toolStripSeparator2,
-				this.windowPositionToolStripMenuItem,
+				this.resetSizeToolStripMenuItem,
 				this.toolStripSeparator1,
 				this.exitToolStripMenuItem});
 			this.contextMenuStrip1.Name = "contextMenuStrip1";
@@ -936,13 +934,13 @@ public sealed class OilTempIndicatorForm : System.Windows.Forms.Form
 			this.toolStripSeparator2.Name = "toolStripSeparator2";
 			this.toolStripSeparator2.Size = new Size(178, 6);
 			// 
-			// windowPositionToolStripMenuItem
+			// resetSizeToolStripMenuItem
 			// 
-			this.windowPositionToolStripMenuItem.Image = (System.Drawing.Image)resources.GetObject("windowPositionToolStripMenuItem.Image");
-			this.windowPositionToolStripMenuItem.Name = "windowPositionToolStripMenuItem";
-			this.windowPositionToolStripMenuItem.Size = new Size(181, 22);
-			this.windowPositionToolStripMenuItem.Text = "Reset size";
-			this.windowPositionToolStripMenuItem.Click += new EventHandler(this.OnResetSizeClick);
+			this.resetSizeToolStripMenuItem.Image = (System.Drawing.Image)resources.GetObject("resetSizeToolStripMenuItem.Image");
+			this.resetSizeToolStripMenuItem.Name = "resetSizeToolStripMenuItem";
+			this.resetSizeToolStripMenuItem.Size = new Size(181, 22);
+			this.resetSizeToolStripMenuItem.Text = "Reset size";
+			this.resetSizeToolStripMenuItem.Click += new EventHandler(this.OnResetSizeClick);
 			// 
 			// toolStripSeparator1
 			// 
